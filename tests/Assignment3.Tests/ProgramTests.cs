@@ -7,7 +7,7 @@ using Xunit;
 namespace Assignment3.Tests {
     public class ProgramTests {
         private static string Run(string input) {
-            // Starts the program as its users do, types the input and returns what it printed,
+            // Starts the program as its users do, types each word of the input as a line and returns what it printed,
             // with its line ends made plain
             var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Assignment3.dll")) {
                 RedirectStandardInput = true,
